@@ -72,14 +72,19 @@ using GameData.Domains.Taiwu.GroupIntelligenceBrowse;
     public class TaiwuEvent_bad63f08115a45aa970cfa203dd85e2b_OnOption1VisibleCheck_Patch
 
     {
+        // The trimmed condition, put back on a trimmed list while the toggle is off.
+        static object removed;
+
         public static void Postfix(TaiwuEvent_bad63f08115a45aa970cfa203dd85e2b __instance)
         
-        { if(!Main.moreGroupMaxCount) return;
+        { if(!Main.moreGroupMaxCount) { if(__instance.EventOptions[0].OptionAvailableConditions.Count == 1)
+                __instance.EventOptions[0].OptionAvailableConditions.Add(removed); return; }
 
             // Only the two-condition list is trimmed, dropping its last entry; afterwards Count is
             // 1, so later visibility checks leave the list unchanged.
             if(__instance.EventOptions[0].OptionAvailableConditions.Count == 2)
             {
+                removed = __instance.EventOptions[0].OptionAvailableConditions[1];
                 __instance.EventOptions[0].OptionAvailableConditions.RemoveAt(1);
             }
   
@@ -92,13 +97,17 @@ using GameData.Domains.Taiwu.GroupIntelligenceBrowse;
     public class TaiwuEvent_bad63f08115a45aa970cfa203dd85e2b_OnOption2VisibleCheck_Patch
 
     {
+        static object removed;
+
         public static void Postfix(TaiwuEvent_bad63f08115a45aa970cfa203dd85e2b __instance)
 
-        { if (!Main.moreGroupMaxCount) return;
+        { if (!Main.moreGroupMaxCount) { if (__instance.EventOptions[1].OptionAvailableConditions.Count == 2)
+                __instance.EventOptions[1].OptionAvailableConditions.Add(removed); return; }
             // Same once-only rule: with three conditions the third is removed, and later calls see
             // two and skip.
             if (__instance.EventOptions[1].OptionAvailableConditions.Count == 3)
             {
+                removed = __instance.EventOptions[1].OptionAvailableConditions[2];
                 __instance.EventOptions[1].OptionAvailableConditions.RemoveAt(2);
             }
 
@@ -112,11 +121,15 @@ using GameData.Domains.Taiwu.GroupIntelligenceBrowse;
     public class TaiwuEvent_2e651ccb3a77447aa74fc9a24a1a32d1_OnOption4VisibleCheck_Patch
 
     {
+        static object removed;
+
         public static void Postfix(TaiwuEvent_2e651ccb3a77447aa74fc9a24a1a32d1 __instance)
-        { if (!Main.moreGroupMaxCount) return;
+        { if (!Main.moreGroupMaxCount) { if (__instance.EventOptions[3].OptionAvailableConditions.Count == 2)
+                __instance.EventOptions[3].OptionAvailableConditions.Add(removed); return; }
             // Option 4 sits at index 3; its third condition is removed only while three remain.
             if (__instance.EventOptions[3].OptionAvailableConditions.Count == 3)
-            { __instance.EventOptions[3].OptionAvailableConditions.RemoveAt(2); }
+            { removed = __instance.EventOptions[3].OptionAvailableConditions[2];
+                __instance.EventOptions[3].OptionAvailableConditions.RemoveAt(2); }
 
         }
         }

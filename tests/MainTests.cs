@@ -56,5 +56,7 @@ public class MainTests
         Set(true);
         Assert.Equal([1, 2, 2], Check());
         Assert.Equal([1, 2, 2], Check());
+        Set(false);
+        Assert.Equal([2, 3, 3], Check());
     }
 }
